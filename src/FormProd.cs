@@ -64,11 +64,6 @@ namespace NORDEREN.GallaLin
 			formSplashScreen.Show();
 			LoadValues();
 			ChechID();
-
-			// Attached only after the first LoadValues so that selecting the device read from the
-			// hardware does not overwrite _rf, _dmx and _hasBubbles from CONFIG or mark the form
-			// unsaved.
-			comboBoxFormat.SelectedIndexChanged += new EventHandler(this.ComboBoxFormat_SelectedIndexChanged);
 		}
 
 		private void ChechID()
@@ -272,11 +267,15 @@ namespace NORDEREN.GallaLin
 					_deviceFormat = 0;
 				}
 
+				// Detached while the device read from the hardware is selected so that it does not
+				// overwrite _rf, _dmx and _hasBubbles from CONFIG or mark the form unsaved.
+				comboBoxFormat.SelectedIndexChanged -= new EventHandler(this.ComboBoxFormat_SelectedIndexChanged);
 				// An out-of-range device value leaves the previous selection in place.
 				if (_deviceFormat < comboBoxFormat.Items.Count)
 				{
 					comboBoxFormat.SelectedIndex = _deviceFormat;
 				}
+				comboBoxFormat.SelectedIndexChanged += new EventHandler(this.ComboBoxFormat_SelectedIndexChanged);
 
 				labelIDValue.Text = _id;
 
