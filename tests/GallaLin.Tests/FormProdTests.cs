@@ -107,5 +107,28 @@ namespace NORDEREN.GallaLin.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void ClosingAsksWhileUnsetOrUnsaved()
+        {
+            Dorratia.Reset();
+            Ui.Run(() =>
+            {
+                FormProd form = Start();
+                Ui.AnswerMessageBox(DialogResult.No);
+                form.Close();
+                Assert.True(form.Visible);
+
+                Ui.Get<ComboBox>(form, "comboBoxFormat").SelectedIndex = 2;
+                Ui.Get<Button>(form, "buttonNewID").PerformClick();
+                Ui.AnswerMessageBox(DialogResult.No);
+                form.Close();
+                Assert.True(form.Visible);
+
+                Ui.AnswerMessageBox(DialogResult.Yes);
+                form.Close();
+                Assert.True(form.IsDisposed);
+            });
+        }
     }
 }

@@ -48,7 +48,7 @@ namespace NORDEREN.GallaLin.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog != null)
                 {
                     timer.Dispose();
@@ -56,6 +56,14 @@ namespace NORDEREN.GallaLin.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next message box with the given result once it shows.
+        /// </summary>
+        public static void AnswerMessageBox(DialogResult answer)
+        {
+            OnDialog<Form>(box => box.DialogResult = answer);
         }
 
         public static void Invoke(object form, string method, params object[] args)
