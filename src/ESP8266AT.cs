@@ -35,6 +35,7 @@ namespace NORDEREN.GallaLin
         }
 
         private const string CONFIG_AP_LIST = "AT+CWLAPOPT=1,2047";
+        private const int CONNECT_TIMEOUT_MS = 20000;
         private const string CONNECT_TO_WIFI = "AT+CWJAP=\"{0}\",\"{1}\"";
 
         public const int DELAY_MS = 250;
@@ -53,6 +54,12 @@ namespace NORDEREN.GallaLin
 
         private const int PADDING = 72;
 
+        /// <summary>
+        /// How many times a reply that is read as a bad read is asked for again before the call
+        /// fails.
+        /// </summary>
+        private const int RETRIES = 10;
+
         public static bool ConnectToWifi(string ssid, string pass)
         {
             Log.Line("----- ConnectToWifi ".PadRight(PADDING, '-'));
@@ -61,14 +68,16 @@ namespace NORDEREN.GallaLin
             Thread.Sleep(750);
 
             string response;
-            // Keeps reading in 1100 ms windows until a window holds OK or FAIL; if the module
-            // never answers with either, this loop does not end.
+            // Keeps reading in 1100 ms windows until a window holds OK, FAIL or ERROR; a module that
+            // has answered with none of them after 20 s counts as failed.
+            DateTime start = DateTime.Now;
             do
             {
                 response = receiveResponse(TIMEOUT_MS);
                 if (response.Contains("OK"))
                     return true;
-            } while (!response.Contains("FAIL"));
+            } while (!response.Contains("FAIL") && !response.Contains("ERROR")
+                && (DateTime.Now - start).TotalMilliseconds < CONNECT_TIMEOUT_MS);
             return false;
         }
 
@@ -81,15 +90,18 @@ namespace NORDEREN.GallaLin
             Thread.Sleep(DELAY_MS);
         }
 
-        public static AccessPoint GetAccessPoint()
+        public static AccessPoint GetAccessPoint(int retries = RETRIES)
         {
             Log.Line("----- GetAccessPoint ".PadRight(PADDING, '-'));
+
+            if (retries < 0)
+                throw new Exception("Unable to get Wi-Fi connection from Dorratia");
 
             sendQuery(GET_ACCESS_POINT);
             Thread.Sleep(DELAY_MS);
             string response = receiveResponse(TIMEOUT_MS);
             // Exact matches on whole replies: "No AP" means not joined, and the doubled OK reply
-            // is treated as a bad read and retried.
+            // is treated as a bad read and retried, RETRIES times at most.
             switch (response)
             {
                 case ">No AP\r\n>OK\r\n":
@@ -97,16 +109,16 @@ namespace NORDEREN.GallaLin
 
                 case "> OK\r\n>OK\r\n":
                     Log.Line("[Invalid Wi-Fi Connection, retrying...]\n");
-                    return GetAccessPoint();
+                    return GetAccessPoint(retries - 1);
             }
 
             response = response.Trim('>', ' ', '\r', '\n');
             if (response == "ERROR")
                 return null;
-            // Any other reply without +CWJAP is retried by recursion with no limit, so a module
-            // that keeps answering oddly keeps this call going.
+            // Any other reply without +CWJAP is retried by recursion, so a module that keeps
+            // answering oddly makes this call fail once the retries run out.
             if (response.Contains("+CWJAP") == false)
-                return GetAccessPoint();
+                return GetAccessPoint(retries - 1);
             response = response.Substring("+CWJAP:".Length);
             // Splitting on '\r' too keeps the trailing OK line out of the fields; index 3 is read
             // as the signal strength, so a reply with fewer than four fields throws here.
@@ -174,9 +186,12 @@ namespace NORDEREN.GallaLin
             return receiveResponse(TIMEOUT_MS).Split('\n')[0].Contains("3");
         }
 
-        public static IpSettings GetIpSettings()
+        public static IpSettings GetIpSettings(int retries = RETRIES)
         {
             Log.Line("----- GetIpSettings ".PadRight(PADDING, '-'));
+
+            if (retries < 0)
+                throw new Exception("Unable to get IP settings from Dorratia");
 
             sendQuery(GET_IP_SETTINGS);
             Thread.Sleep(DELAY_MS);
@@ -185,7 +200,7 @@ namespace NORDEREN.GallaLin
 
             IpSettings ipSettings = new IpSettings();
             // Needs exactly the ip, gateway and netmask lines in that order; anything else is
-            // retried by recursion with no limit.
+            // retried by recursion, RETRIES times at most.
             if (items.Length == 3)
             {
                 ipSettings.ip = items[0].Trim('>', ' ', '\r').Split(':')[2].Trim('"');
@@ -195,7 +210,7 @@ namespace NORDEREN.GallaLin
             else
             {
                 Log.Line("\n[Invalid IP Settings, retrying...]\n");
-                return GetIpSettings();
+                return GetIpSettings(retries - 1);
             }
             return ipSettings;
         }

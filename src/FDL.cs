@@ -266,7 +266,9 @@ namespace NORDEREN.GallaLin
                 }
             } while ((DateTime.Now - dateTime).TotalMilliseconds < TIMEOUT_MS);
 
-            // Bytes received before the 1000 ms timeout are discarded along with the exception.
+            // Bytes received before the 1000 ms timeout are discarded along with the exception, and
+            // closing purges the queues so that late bytes do not mix into the next reply.
+            USB.Close();
             throw new Exception("Dorratia: Timeout reading data");
         }
     }

@@ -404,14 +404,14 @@ namespace NORDEREN.GallaLin
 
 				// Signal power icons
 				labelPower.Text = "";
-				// power is at most 4 here, so at least one hollow square always shows and only the
-				// top level turns green.
+				// power runs 0..4 and fills one square more than its value, so the weakest level
+				// shows one square and the top level, the only green one, all five.
 				int power = CalculateSignalLevel(ap.rssi, 5);
-				for (int i = 0; i < power; i++)
+				for (int i = 0; i <= power; i++)
 				{
 					labelPower.Text += "⬛";
 				}
-				for (int i = power; i < 5; i++)
+				for (int i = power + 1; i < 5; i++)
 				{
 					labelPower.Text += "⬜";
 				}

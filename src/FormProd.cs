@@ -126,7 +126,10 @@ namespace NORDEREN.GallaLin
 						_saved = true;
 					}))
 				{
-					// Cancelling the retry prompt closes the form.
+					// Cancelling the retry prompt closes the form; the form is usable again if the
+					// closing is cancelled.
+					Enabled = true;
+					Cursor = Cursors.Default;
 					Close();
 					return;
 				}
@@ -258,6 +261,7 @@ namespace NORDEREN.GallaLin
 						_hasBubbles = FDL.GetBubbles();
 					}))
 				{
+					Cursor = Cursors.Default;
 					Close();
 					return;
 				}

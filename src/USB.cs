@@ -85,11 +85,12 @@ namespace NORDEREN.GallaLin
                 throw new Exception("Unable to get read queue size from Dorratia: " + status.ToString());
             }
 
-            // With nothing queued this returns 0 without calling the FTDI read.
+            // With nothing queued this returns 0 without calling the FTDI read; otherwise it reads
+            // no more than is queued, so the FTDI read does not wait for the rest of size.
             if (length == 0)
                 return 0;
 
-            status = ftdi.Read(data, (uint)size, ref length);
+            status = ftdi.Read(data, Math.Min((uint)size, length), ref length);
             if (status != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
             {
                 Close();

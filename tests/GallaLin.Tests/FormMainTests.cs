@@ -37,7 +37,7 @@ namespace NORDEREN.GallaLin.Tests
                 Assert.EndsWith("(FW: 0x12)", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelFW").Text);
                 Assert.Equal("Ready", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelStatus").Text);
                 Assert.Equal("Taller", Text(form, "labelSsid"));
-                Assert.Equal("⬛⬛⬛⬜⬜", Text(form, "labelPower"));
+                Assert.Equal("⬛⬛⬛⬛⬜", Text(form, "labelPower"));
                 Assert.Equal("192.168.1.57 (DHCP)", Text(form, "labelIP"));
                 Assert.Equal("Disconnect", Text(form, "buttonDisconnect"));
                 form.Close();

@@ -86,7 +86,20 @@ namespace NORDEREN.GallaLin.Tests
                     new[] { Dorratia.Board["DEV"], Dorratia.Board["ID"], Dorratia.Board["RF"], Dorratia.Board["DMX"], Dorratia.Board["BUB"] });
                 Assert.Equal(new[] { "Tube", id, "A", "127", "✔" },
                     new[] { Text(form, "comboBoxFormat"), Text(form, "labelIDValue"), Text(form, "labelRFValue"), Text(form, "labelDMXValue"), Text(form, "labelBubblesValue") });
-                form.Close();
+
+                // A failed save is cancelled and the closing it leads to is refused: the form is
+                // usable again.
+                Dorratia.Connected = false;
+                Ui.Get<Button>(form, "buttonNewID").PerformClick();
+                Ui.OnDialog<Form>(box =>
+                {
+                    box.DialogResult = DialogResult.Cancel;
+                    Ui.AnswerMessageBox(DialogResult.No);
+                });
+                Ui.Get<Button>(form, "buttonDevice").PerformClick();
+                Assert.True(form.Visible && form.Enabled);
+                Assert.Equal(Cursors.Default, form.Cursor);
+                form.Dispose();
             });
         }
 

@@ -32,6 +32,7 @@ namespace NORDEREN.GallaLin.Tests
             Assert.Equal(new[] { false, false, true }, networks.Select(n => n.open));
 
             Assert.False(ESP8266AT.ConnectToWifi("Oficina", "wrong"));
+            Assert.False(ESP8266AT.ConnectToWifi("Oficina", new string('x', 65)));
             Assert.True(ESP8266AT.ConnectToWifi("Invitados", ""));
             Assert.Equal("Invitados", Dorratia.Joined.Ssid);
         }
