@@ -63,10 +63,10 @@ namespace NORDEREN.GallaLin
 		{
 			formSplashScreen.Show();
 			LoadValues();
-			ChechID();
+			CheckID();
 		}
 
-		private void ChechID()
+		private void CheckID()
 		{
 			buttonDevice.Enabled = true;
 
@@ -98,7 +98,7 @@ namespace NORDEREN.GallaLin
 			string savedID = labelIDValue.Text;
 			int savedDeviceFormat = comboBoxFormat.SelectedIndex;
 			int savedRFRang = _rf;
-			int savedDMXBsChnl = _dmx;
+			int savedDMXBaseChannel = _dmx;
 			bool savedHasBubbles = _hasBubbles;
 
 			Cursor = Cursors.WaitCursor;
@@ -142,14 +142,14 @@ namespace NORDEREN.GallaLin
 
 			// Reload Values
 			LoadValues();
-			ChechID();
+			CheckID();
 
 			// Values are read back from the device after writing, so any field that did not
 			// persist is reported and the form stays unsaved.
 			if (savedID != labelIDValue.Text
 				|| savedDeviceFormat != comboBoxFormat.SelectedIndex
 				|| savedRFRang != _rf
-				|| savedDMXBsChnl != _dmx
+				|| savedDMXBaseChannel != _dmx
 				|| savedHasBubbles != _hasBubbles)
 			{
 				MessageBox.Show("La configuración del dispositivo no se corresponde con los datos guardados.\n\n" +
@@ -172,7 +172,7 @@ namespace NORDEREN.GallaLin
 
 			_saved = false;
 
-			ChechID();
+			CheckID();
 		}
 
 		private void FormProd_Shown(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace NORDEREN.GallaLin
 		{
 			Enabled = false;
 			LoadValues();
-			ChechID();
+			CheckID();
 
 			// After a reload the form matches the device, so nothing is pending.
 			_saved = true;
@@ -193,7 +193,7 @@ namespace NORDEREN.GallaLin
 
 		private void FormProd_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Validity is read back from the state ChechID leaves on the controls.
+			// Validity is read back from the state CheckID leaves on the controls.
 			if (panelDeviceRed.Visible || labelIDValue.BackColor == Color.Salmon)
 			{
 				if (MessageBox.Show("La configuración no es válida.\n\n" +
@@ -237,7 +237,7 @@ namespace NORDEREN.GallaLin
 				groupBoxDevice.BackColor = BackColor;
 				Invalidate();
 			}
-			ChechID();
+			CheckID();
 
 			_saved = false;
 		}
