@@ -43,10 +43,10 @@ namespace NORDEREN.GallaLin
         private const string DISCONNECT_FROM_WIFI = "AT+CWQAP";
         private const string GET_ACCESS_POINT = "AT+CWJAP?";
         private const string GET_AP_LIST = "AT+CWLAP";
-        private const string GET_DHCHP_STATUS = "AT+CWDHCP?";
+        private const string GET_DHCP_STATUS = "AT+CWDHCP?";
         private const string GET_IP_SETTINGS = "AT+CIPSTA?";
         private const string GET_VERSION_INFO = "AT+GMR";
-        private const string SET_DHCHP_STATUS = "AT+CWDHCP=1,{0}";
+        private const string SET_DHCP_STATUS = "AT+CWDHCP=1,{0}";
         private const string SET_ECHO_OFF = "ATE0";
         private const string SET_IP_SETTINGS = "AT+CIPSTA=\"{0}\",\"{1}\",\"{2}\"";
 
@@ -179,7 +179,7 @@ namespace NORDEREN.GallaLin
         {
             Log.Line("----- GetDhcpStatus ".PadRight(PADDING, '-'));
 
-            sendQuery(GET_DHCHP_STATUS);
+            sendQuery(GET_DHCP_STATUS);
             Thread.Sleep(DELAY_MS);
             // Only the first line of the reply is checked, and any 3 in it counts as DHCP being
             // on.
@@ -235,7 +235,7 @@ namespace NORDEREN.GallaLin
 
             // The leading 1 in the command picks which interface the DHCP flag applies to; only
             // the second argument follows the dhcp flag.
-            sendQuery(string.Format(SET_DHCHP_STATUS, dhcp ? "1" : "0"));
+            sendQuery(string.Format(SET_DHCP_STATUS, dhcp ? "1" : "0"));
             Thread.Sleep(DELAY_MS);
             receiveResponse(TIMEOUT_MS);
         }

@@ -51,10 +51,7 @@ namespace NORDEREN.GallaLin
         private const string USB_GET_PROTOCOL = "NORDEREN+USB?\r\n";
         private const int USB_GET_PROTOCOL_SIZE = 4;
 
-        /// <summary>
-        /// GetRfRang uses this size, so its reply is read as two hex digits plus CRLF.
-        /// </summary>
-        private const int USB_GET_RF_CODE_SIZE = 4;
+        private const int USB_GET_RF_RANG_SIZE = 4;
 
         private const string USB_GET_RF_RANG = "NORDEREN+RF?\r\n";
 
@@ -131,7 +128,7 @@ namespace NORDEREN.GallaLin
         {
             Log.Line("----- GetRfRang ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_RF_RANG, FDL.USB_GET_RF_CODE_SIZE);
+            return GetIntResponse(FDL.USB_GET_RF_RANG, FDL.USB_GET_RF_RANG_SIZE);
         }
 
         public static int GetRfUser()
