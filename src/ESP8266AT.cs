@@ -282,14 +282,12 @@ namespace NORDEREN.GallaLin
         /// </summary>
         public static string receiveResponse(int timeout)
         {
-            double elapsed;
             DateTime dateTime = DateTime.Now;
             string response = string.Empty;
             do
             {
                 response += receiveResponse();
-                elapsed = (DateTime.Now - dateTime).TotalMilliseconds;
-            } while (elapsed < timeout);
+            } while ((DateTime.Now - dateTime).TotalMilliseconds < timeout);
 
             return response;
         }

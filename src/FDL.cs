@@ -93,56 +93,56 @@ namespace NORDEREN.GallaLin
         {
             Log.Line("----- GetBubbles ".PadRight(PADDING, '-'));
 
-            return (GetIntResponse(FDL.USB_GET_BUBBLES, USB_GET_BUBBLES_SIZE) != 0);
+            return (GetIntResponse(USB_GET_BUBBLES, USB_GET_BUBBLES_SIZE) != 0);
         }
 
         public static int GetDevice()
         {
             Log.Line("----- GetDevice ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_DEVICE, USB_GET_DEVICE_SIZE);
+            return GetIntResponse(USB_GET_DEVICE, USB_GET_DEVICE_SIZE);
         }
 
         public static int GetDmxBaseChannel()
         {
             Log.Line("----- GetDmxBaseChannel ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_DMX_CHANNEL, USB_GET_DMX_CHANNEL_SIZE);
+            return GetIntResponse(USB_GET_DMX_CHANNEL, USB_GET_DMX_CHANNEL_SIZE);
         }
 
         public static int GetFirmwareVersion()
         {
             Log.Line("----- GetFirmwareVersion ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_FW_VERSION, USB_GET_FW_VERSION_SIZE);
+            return GetIntResponse(USB_GET_FW_VERSION, USB_GET_FW_VERSION_SIZE);
         }
 
         public static int GetID()
         {
             Log.Line("----- GetID ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_ID, FDL.USB_GET_ID_SIZE);
+            return GetIntResponse(USB_GET_ID, USB_GET_ID_SIZE);
         }
 
         public static int GetRfRang()
         {
             Log.Line("----- GetRfRang ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_RF_RANG, FDL.USB_GET_RF_RANG_SIZE);
+            return GetIntResponse(USB_GET_RF_RANG, USB_GET_RF_RANG_SIZE);
         }
 
         public static int GetRfUser()
         {
             Log.Line("----- GetRfUser ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_RF_USER, USB_GET_RF_USER_SIZE);
+            return GetIntResponse(USB_GET_RF_USER, USB_GET_RF_USER_SIZE);
         }
 
         public static int GetUsbProtocolVersion()
         {
             Log.Line("----- GetUsbProtocolVersion ".PadRight(PADDING, '-'));
 
-            return GetIntResponse(FDL.USB_GET_PROTOCOL, USB_GET_PROTOCOL_SIZE);
+            return GetIntResponse(USB_GET_PROTOCOL, USB_GET_PROTOCOL_SIZE);
         }
 
         public static bool RunCommand(Command command)
@@ -151,21 +151,21 @@ namespace NORDEREN.GallaLin
 
             // The command is sent as its byte value in two hex digits, for example CMD_BUBBLES_ON
             // gives NORDEREN+CMD=0A.
-            return GetStringResponse(string.Format(FDL.USB_RUN_COMMAND, (byte)command), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_RUN_COMMAND, (byte)command), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetBubbles(bool value)
         {
             Log.Line("----- SetBubbles ".PadRight(PADDING, '-'));
 
-            return GetStringResponse(string.Format(FDL.USB_SET_BUBBLES, value ? 1 : 0), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_BUBBLES, value ? 1 : 0), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetDevice(int device)
         {
             Log.Line("----- SetDevice ".PadRight(PADDING, '-'));
 
-            return GetStringResponse(string.Format(FDL.USB_SET_DEVICE, device), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_DEVICE, device), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetDmxBaseChannel(int channel)
@@ -174,14 +174,14 @@ namespace NORDEREN.GallaLin
 
             // X4 widens to at least four hex digits, for example channel 300 gives 012C; larger
             // values just add digits.
-            return GetStringResponse(string.Format(FDL.USB_SET_DMX_CHANNEL, channel), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_DMX_CHANNEL, channel), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetID(int id)
         {
             Log.Line("----- SetID ".PadRight(PADDING, '-'));
 
-            return GetStringResponse(string.Format(FDL.USB_SET_ID, id), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_ID, id), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetPwm(int pwm0, int pwm1, int pwm2, int pwm3)
@@ -190,21 +190,21 @@ namespace NORDEREN.GallaLin
 
             // Each value is written as at least two hex digits, for example 255,128,0,16 gives
             // FF80 0010 without the space.
-            return GetStringResponse(string.Format(FDL.USB_SET_PWM, pwm0, pwm1, pwm2, pwm3), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_PWM, pwm0, pwm1, pwm2, pwm3), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetRfRang(int code)
         {
             Log.Line("----- SetRfRang ".PadRight(PADDING, '-'));
 
-            return GetStringResponse(string.Format(FDL.USB_SET_RF_RANG, code), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_RF_RANG, code), USB_OK_SIZE) == "OK\r\n";
         }
 
         public static bool SetRfUser(int user)
         {
             Log.Line("----- SetRfUser ".PadRight(PADDING, '-'));
 
-            return GetStringResponse(string.Format(FDL.USB_SET_RF_USER, user), FDL.USB_OK_SIZE) == "OK\r\n";
+            return GetStringResponse(string.Format(USB_SET_RF_USER, user), USB_OK_SIZE) == "OK\r\n";
         }
 
         private static int GetIntResponse(string petition, int size)

@@ -130,7 +130,7 @@ namespace NORDEREN.GallaLin
 				// The list index is used as the enum value. This holds only while FDL.Command
 				// values run 0, 1, 2... with no gaps, since Enum.GetNames lists names in value
 				// order.
-				FDL.RunCommand((FDL.Command)(byte)comboBoxCommand.SelectedIndex);
+				FDL.RunCommand((FDL.Command)comboBoxCommand.SelectedIndex);
 			}
 			catch (Exception x)
 			{
@@ -199,7 +199,7 @@ namespace NORDEREN.GallaLin
 				if (form.ShowDialog() == DialogResult.OK)
 				{
 					toolStripStatusLabelStatus.Text = "Connecting to Wi-Fi...";
-					Cursor = Cursors.AppStarting; ;
+					Cursor = Cursors.AppStarting;
 					GBEnabled = false;
 
 					if (!Helper.RunRetryCancel(
@@ -298,7 +298,7 @@ namespace NORDEREN.GallaLin
 			buttonAdvanced.Visible = false;
 
 			// Enlarges the form so the three advanced groups, hidden at startup, fit.
-			Size = new System.Drawing.Size(369, 487);
+			Size = new Size(369, 487);
 		}
 
 		private void TssbConsole_ButtonClick(object sender, EventArgs e)

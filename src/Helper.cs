@@ -37,16 +37,12 @@ namespace NORDEREN.GallaLin
         public static void Wait(int milliseconds)
         {
             DateTime start = DateTime.Now;
-            DateTime now;
-            TimeSpan elapsed;         
             do
             {
                 // give other threads a CPU slot
                 Thread.Sleep(0);
-                now = DateTime.Now;
-                elapsed = now.Subtract(start);
             }
-            while (elapsed.TotalMilliseconds < milliseconds);
+            while ((DateTime.Now - start).TotalMilliseconds < milliseconds);
         }
     }
 }
